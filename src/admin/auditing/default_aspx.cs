@@ -1,12 +1,26 @@
 using System;
 using System.Web;
+using System.Web.Compilation;
 using System.Web.UI;
+using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
 
+public partial class admin_auditing_default
+{
+    protected global::Telerik.Web.UI.RadDatePicker BeginDatePicker;
+    protected global::Telerik.Web.UI.RadDatePicker EndDatePicker;
+    protected global::System.Web.UI.WebControls.LinkButton SearchButton;
+    protected global::Telerik.Web.UI.RadGrid RadGrid1;
+    protected global::System.Web.UI.WebControls.LinkButton ExportButton;
+    protected global::System.Web.UI.WebControls.SqlDataSource AuditingDataSource;
+    protected global::System.Web.UI.WebControls.Panel mainPanel;
+    protected global::System.Web.UI.HtmlControls.HtmlGenericControl equitiesReports;
+}
+
 namespace ASP
 {
-    public partial class admin_auditing_default_aspx : global::admin_auditing_default
+    public partial class admin_auditing_default_aspx : global::admin_auditing_default, System.Web.SessionState.IRequiresSessionState
     {
         private RadDatePicker __BuildControlBeginDatePicker()
         {
@@ -59,6 +73,7 @@ namespace ASP
             button.ApplyStyleSheetSkin(this);
             button.ID = "SearchButton";
             button.CssClass = "stLink2";
+            button.Click += new EventHandler(SearchButton_Click);
             ((IParserAccessor)button).AddParsedSubObject(__BuildControl__control156());
             return button;
         }
@@ -338,6 +353,157 @@ namespace ASP
             literal.TemplateControl = this;
             literal.DataBinding += new EventHandler(__DataBind__control192);
             return literal;
+        }
+
+        public admin_auditing_default_aspx()
+        {
+            AppRelativeVirtualPath = "~/admin/auditing/default.aspx";
+        }
+
+        private LiteralControl __BuildControl__control1()
+        {
+            return new LiteralControl("<!DOCTYPE html>\r\n\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\">\r\n");
+        }
+
+        private HtmlTitle __BuildControl__control3()
+        {
+            HtmlTitle title = new HtmlTitle();
+            ((IParserAccessor)title).AddParsedSubObject(new LiteralControl("Auditing"));
+            return title;
+        }
+
+        private LiteralControl __BuildControl__control4()
+        {
+            return new LiteralControl("\r\n    <script src=\"/script/auditing.js\" type=\"text/javascript\"></script>\r\n");
+        }
+
+        private HtmlHead __BuildControl__control2()
+        {
+            HtmlHead head = new HtmlHead("head");
+            IParserAccessor parser = head;
+            parser.AddParsedSubObject(__BuildControl__control3());
+            parser.AddParsedSubObject(__BuildControl__control4());
+            return head;
+        }
+
+        private LiteralControl __BuildControl__control5()
+        {
+            return new LiteralControl("\r\n<body>\r\n");
+        }
+
+        private HtmlGenericControl __BuildControlequitiesReports()
+        {
+            HtmlGenericControl div = new HtmlGenericControl("div");
+            equitiesReports = div;
+            div.TemplateControl = this;
+            div.ID = "equitiesReports";
+            ((IParserAccessor)div).AddParsedSubObject(new LiteralControl("Equities Reports"));
+            return div;
+        }
+
+        private LiteralControl __BuildControl__control151()
+        {
+            return new LiteralControl("\r\n    <div>\r\n    <fieldset>\r\n        <legend>Search Audit Records</legend>\r\n        <div>\r\n        <table>\r\n        <tr>\r\n            <td valign=\"middle\">\r\n                <div style=\"padding-bottom: 3px; font-weight: bold;\">Begin Date</div>\r\n                ");
+        }
+
+        private void __BuildControl__control152(RadDateInput dateInput)
+        {
+            dateInput.ID = "BeginDateInput";
+        }
+
+        private RadComboBox __BuildControl__control217()
+        {
+            RadComboBox combo = new RadComboBox();
+            combo.ApplyStyleSheetSkin(this);
+            combo.Skin = "Metro";
+            combo.AutoPostBack = true;
+            combo.SelectedIndexChanged += new RadComboBoxSelectedIndexChangedEventHandler(PurgeAuditRecords_SelectedIndexChanged);
+            combo.Items.Add(__BuildControl__control218());
+            combo.Items.Add(__BuildControl__control219());
+            combo.Items.Add(__BuildControl__control220());
+            combo.Items.Add(__BuildControl__control221());
+            combo.Items.Add(__BuildControl__control222());
+            combo.Items.Add(__BuildControl__control223());
+            combo.Items.Add(__BuildControl__control224());
+            combo.Items.Add(__BuildControl__control225());
+            return combo;
+        }
+
+        private LiteralControl __BuildControl__control226()
+        {
+            return new LiteralControl("\r\n    </div>\r\n");
+        }
+
+        private SqlDataSource __BuildControlAuditingDataSource()
+        {
+            SqlDataSource source = new SqlDataSource();
+            AuditingDataSource = source;
+            source.ID = "AuditingDataSource";
+            source.ConnectionString = Convert.ToString(ConnectionStringsExpressionBuilder.GetConnectionString("Connstring2"));
+            source.SelectCommand = "SELECT AuditDate, Platform, UserID, FirstName, Surname, IPAddress, HAInstance, Activity, TreePath, Description, PasswordID, PasswordListID FROM Auditing";
+            return source;
+        }
+
+        private Panel __BuildControlmainPanel()
+        {
+            Panel panel = new Panel();
+            mainPanel = panel;
+            panel.ApplyStyleSheetSkin(this);
+            panel.ID = "mainPanel";
+            panel.Visible = false;
+            IParserAccessor parser = panel;
+            parser.AddParsedSubObject(__BuildControl__control151());
+            parser.AddParsedSubObject(__BuildControlBeginDatePicker());
+            parser.AddParsedSubObject(__BuildControl__control153());
+            parser.AddParsedSubObject(__BuildControlEndDatePicker());
+            parser.AddParsedSubObject(__BuildControl__control155());
+            parser.AddParsedSubObject(__BuildControlSearchButton());
+            parser.AddParsedSubObject(__BuildControl__control157());
+            parser.AddParsedSubObject(__BuildControlRadGrid1());
+            parser.AddParsedSubObject(__BuildControl__control213());
+            parser.AddParsedSubObject(__BuildControlExportButton());
+            parser.AddParsedSubObject(__BuildControl__control215());
+            parser.AddParsedSubObject(__BuildControl__control216());
+            parser.AddParsedSubObject(__BuildControl__control217());
+            parser.AddParsedSubObject(__BuildControl__control226());
+            parser.AddParsedSubObject(__BuildControlAuditingDataSource());
+            return panel;
+        }
+
+        private HtmlForm __BuildControlform1()
+        {
+            HtmlForm form = new HtmlForm();
+            form.ID = "form1";
+            IParserAccessor parser = form;
+            parser.AddParsedSubObject(__BuildControlequitiesReports());
+            parser.AddParsedSubObject(__BuildControlmainPanel());
+            return form;
+        }
+
+        private LiteralControl __BuildControl__control6()
+        {
+            return new LiteralControl("\r\n</body>\r\n</html>\r\n");
+        }
+
+        private void __BuildControlTree(admin_auditing_default_aspx page)
+        {
+            IParserAccessor parser = page;
+            parser.AddParsedSubObject(__BuildControl__control1());
+            parser.AddParsedSubObject(__BuildControl__control2());
+            parser.AddParsedSubObject(__BuildControl__control5());
+            parser.AddParsedSubObject(__BuildControlform1());
+            parser.AddParsedSubObject(__BuildControl__control6());
+        }
+
+        protected override void FrameworkInitialize()
+        {
+            base.FrameworkInitialize();
+            __BuildControlTree(this);
+        }
+
+        // Visual Studio's Page Inspector hook: it records where each control stands in the markup; nothing reads it here.
+        private void __PageInspector_SetTraceData(object[] parameters)
+        {
         }
     }
 }
