@@ -36,7 +36,8 @@ public partial class admin_auditing_default : basepage
             GridColumn column = RadGrid1.MasterTableView.GetColumnSafe("AuditDate");
             column.CurrentFilterFunction = GridKnownFunction.Between;
             Pair filterPair = new Pair(BeginDatePicker.SelectedDate, EndDatePicker.SelectedDate.Value.Date.AddDays(1).AddSeconds(-1));
-            column.CurrentFilterValue = filterPair.ToString();
+            column.CurrentFilterValue = filterPair.First.ToString();
+            column.AndCurrentFilterValue = filterPair.Second.ToString();
 
             this.RadGrid1.MasterTableView.Rebind();
         }
@@ -80,7 +81,29 @@ public partial class admin_auditing_default : basepage
         GridColumn column = RadGrid1.MasterTableView.GetColumnSafe("AuditDate");
         column.CurrentFilterFunction = GridKnownFunction.Between;
         Pair filterPair = new Pair(BeginDatePicker.SelectedDate, EndDatePicker.SelectedDate.Value.Date.AddDays(1).AddSeconds(-1));
-        column.CurrentFilterValue = filterPair.ToString();
+        column.CurrentFilterValue = filterPair.First.ToString();
+        column.AndCurrentFilterValue = filterPair.Second.ToString();
+        this.RadGrid1.MasterTableView.Rebind();
+    }
+
+    protected void ExportButton_Click(object sender, EventArgs e)
+    {
+        RadGrid1.MasterTableView.ExportToCSV();
+    }
+
+    protected void PurgeAuditRecords_SelectedIndexChanged(object sender, RadComboBoxSelectedIndexChangedEventArgs e)
+    {
+        if (string.IsNullOrEmpty(e.Value))
+        {
+            return;
+        }
+        int months = new int[] { 0, 3, 6, 12, 24, 36 }[int.Parse(e.Value)];
+        SqlConnection purgeConn = new SqlConnection(ConfigurationManager.ConnectionStrings["Connstring2"].ConnectionString);
+        purgeConn.Open();
+        SqlCommand purgeCmd = new SqlCommand(months == 0 ? "DELETE FROM Auditing" : "DELETE FROM Auditing WHERE AuditDate < @Cutoff", purgeConn);
+        purgeCmd.Parameters.Add("@Cutoff", SqlDbType.DateTime).Value = DateTime.Now.AddMonths(-months);
+        purgeCmd.ExecuteNonQuery();
+        purgeConn.Close();
         this.RadGrid1.MasterTableView.Rebind();
     }
 

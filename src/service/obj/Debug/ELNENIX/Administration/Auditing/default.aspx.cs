@@ -388,6 +388,9 @@ namespace ASP {
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("AllowColumnResize", "True");
             @__ctrl.PageSize = 15;
             @__ctrl.EnableLinqExpressions = false;
+            @__ctrl.DataSourceID = "AuditingDataSource";
+            @__ctrl.ItemCreated += new Telerik.Web.UI.GridItemEventHandler(this.RadGrid1_ItemCreated);
+            @__ctrl.ItemCommand += new Telerik.Web.UI.GridCommandEventHandler(this.RadGrid1_ItemCommand);
             this.@__BuildControl__control158(@__ctrl.MasterTableView);
             this.@__BuildControl__control207(@__ctrl.GroupingSettings);
             this.@__BuildControl__control208(@__ctrl.ClientSettings);
@@ -438,6 +441,7 @@ namespace ASP {
             @__ctrl.CausesValidation = false;
             @__ctrl.ToolTip = "Export displayed audit details to a csv file";
             @__ctrl.OnClientClick = "return ShowReportLoading();";
+            @__ctrl.Click += new System.EventHandler(this.ExportButton_Click);
             System.Web.UI.LiteralControl @__ctrl1;
             @__ctrl1 = this.@__BuildControl__control214();
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
