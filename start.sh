@@ -40,7 +40,7 @@ http {
     }
 }
 NGINX
-nginx -c "$run/nginx.conf" -g 'daemon off;' 2>>"$run/nginx.log" &
+nginx -c "$run/nginx.conf" -g 'daemon off;' >>"$run/nginx.log" 2>&1 &
 
 for p in $sql_port $fastcgi_port $port; do
     for i in $(seq 100); do (echo >/dev/tcp/127.0.0.1/$p) 2>/dev/null && break; sleep 0.2; done
