@@ -27,6 +27,8 @@ public class AuditingPageTests : IClassFixture<Site>
         var withoutEquities = new Browser("manager0", "manager").Page;
         Assert.Contains("id=\"mainPanel\"", withoutEquities);
         Assert.DoesNotContain("id=\"equitiesReports\"", withoutEquities);
+
+        Assert.Contains("id=\"equitiesReports\"", new Browser("unlisted", "manager").Page);
     }
 
     [Fact]
@@ -105,8 +107,8 @@ public class AuditingPageTests : IClassFixture<Site>
             return site.Sql("UPDATE Auditing SET Platform = Platform");
         };
 
-        Assert.Equal(6, choose("Purge Audit Records..."));
         Assert.Equal(2, choose("Purge Records &gt; 6 months"));
+        Assert.Equal(2, choose("Purge Audit Records..."));
         browser.Search(dates[5], Today);
         Assert.Equal(dates.Take(2).Reverse().Select(Site.Description), browser.Rows());
         Assert.Equal(0, choose("Purge All Records"));

@@ -16,9 +16,11 @@ public class Site : IDisposable
     public readonly string ConnectionString = XDocument.Load(Path.Combine(Root, "src/web.config")).Descendants("add")
         .First(a => (string)a.Attribute("name") == "Connstring2").Attribute("connectionString").Value;
 
+    readonly string database;
+
     public Site()
     {
-        string database = Path.Combine(Path.GetTempPath(), "auditing-test-" + Guid.NewGuid() + ".db");
+        database = Path.Combine(Path.GetTempPath(), "auditing-test-" + Guid.NewGuid() + ".db");
         StartScript("", database);
         Sql("INSERT INTO NewspageUsers (Username, [Equities Reports]) VALUES ('manager1', 1), ('manager0', 0), ('clerk1', 1)");
     }
@@ -26,6 +28,7 @@ public class Site : IDisposable
     public void Dispose()
     {
         StartScript("stop", "");
+        File.Delete(database);
     }
 
     static string FindRoot(string directory)
