@@ -15,8 +15,8 @@ using System.Web.UI.WebControls;
 namespace Telerik.Web.UI
 {
     public enum GridKnownFunction { NoFilter, Contains, Between }
-    public enum GridPagerMode { NextPrev, NumericPages, NextPrevAndNumeric, Advanced }
-    public enum AnimationType { None, Linear, OutQuint }
+    public enum GridPagerMode { Advanced }
+    public enum AnimationType { OutQuint }
 
     public class GridItemEventArgs : EventArgs
     {
@@ -26,13 +26,11 @@ namespace Telerik.Web.UI
 
     public class GridCommandEventArgs : CommandEventArgs
     {
-        public GridCommandEventArgs(GridItem item, object commandSource, CommandEventArgs e) : base(e)
+        public GridCommandEventArgs(GridItem item, CommandEventArgs e) : base(e)
         {
             Item = item;
-            CommandSource = commandSource;
         }
         public GridItem Item { get; private set; }
-        public object CommandSource { get; private set; }
     }
 
     public delegate void GridItemEventHandler(object sender, GridItemEventArgs e);
@@ -42,7 +40,7 @@ namespace Telerik.Web.UI
     {
         public object DataItem { get; set; }
         public int ItemIndex { get; internal set; }
-        public bool IsInEditMode { get; set; }
+        public bool IsInEditMode { get; private set; }
         int IDataItemContainer.DataItemIndex { get { return ItemIndex; } }
         int IDataItemContainer.DisplayIndex { get { return ItemIndex; } }
 
@@ -50,7 +48,7 @@ namespace Telerik.Web.UI
         {
             CommandEventArgs command = args as CommandEventArgs;
             if (command == null) return false;
-            RaiseBubbleEvent(this, new GridCommandEventArgs(this, source, command));
+            RaiseBubbleEvent(this, new GridCommandEventArgs(this, command));
             return true;
         }
     }
@@ -212,7 +210,7 @@ namespace Telerik.Web.UI
 
     public class GridClientSettings
     {
-        public enum GridColumnsReorderMethod { Swap, Reorder }
+        public enum GridColumnsReorderMethod { Reorder }
         public bool AllowColumnsReorder { get; set; }
         public bool ReorderColumnsOnClient { get; set; }
         public GridColumnsReorderMethod ColumnsReorderMethod { get; set; }
@@ -351,7 +349,6 @@ namespace Telerik.Web.UI
                     MasterTableView.SortExpressions.AddSortExpression(MasterTableView.SortExpressions.Expression == ascending ? column.SortExpression + " DESC" : ascending);
                     break;
                 case "Filter":
-                    column.CurrentFilterFunction = GridKnownFunction.Contains;
                     column.CurrentFilterValue = Page.Request.Form[UniqueID + "$Filter$" + column.UniqueName];
                     CurrentPageIndex = 0;
                     break;
@@ -361,7 +358,7 @@ namespace Telerik.Web.UI
                 case "RowClick":
                     EnsureChildControls();
                     GridItem item = items[int.Parse(parts[1])];
-                    OnBubbleEvent(this, new GridCommandEventArgs(item, this, new CommandEventArgs("RowClick", item.ItemIndex)));
+                    OnBubbleEvent(this, new GridCommandEventArgs(item, new CommandEventArgs("RowClick", item.ItemIndex)));
                     return;
             }
             Rebind();
@@ -465,7 +462,7 @@ namespace Telerik.Web.UI
         public bool AutoPostBack { get; set; }
         public string Skin { get; set; }
 
-        public int SelectedIndex
+        int SelectedIndex
         {
             get { return (int)(ViewState["SelectedIndex"] ?? 0); }
             set { ViewState["SelectedIndex"] = value; }
