@@ -81,13 +81,14 @@ public class AuditingPageTests : IClassFixture<Site>
     {
         DateTime begin = Today.AddDays(-3);
         site.AuditRecords(begin.AddSeconds(-1), begin.AddHours(2), begin.AddHours(1), Today.AddHours(1));
+        site.Sql("UPDATE Auditing SET Activity = 'Log, \"in\"'");
         var browser = new Browser("manager1", "manager");
         browser.Search(begin, Today.AddDays(-1));
 
         var csv = browser.PostBack("ExportButton", "").Content.ReadAsStringAsync().Result.Trim().Split(new[] { "\r\n" }, StringSplitOptions.None);
         Assert.Equal("Date,Platform,UserID,First Name,Surname,IP Address,HA Instance,Activity,Tree Path,Description", csv[0]);
         Assert.Equal(new[] { "user2", "user1" }, csv.Skip(1).Select(line => line.Split(',')[2]));
-        Assert.EndsWith("," + Site.Description(begin.AddHours(1)), csv[1]);
+        Assert.EndsWith(",\"Log, \"\"in\"\"\",/tree," + Site.Description(begin.AddHours(1)), csv[1]);
 
         browser.PostBack("RadGrid1", "Filter$UserID", "RadGrid1$Filter$UserID", "USER1");
         csv = browser.PostBack("ExportButton", "").Content.ReadAsStringAsync().Result.Trim().Split(new[] { "\r\n" }, StringSplitOptions.None);
