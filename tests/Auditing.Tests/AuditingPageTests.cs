@@ -56,6 +56,11 @@ public class AuditingPageTests : IClassFixture<Site>
         browser.Search(begin, end);
 
         Assert.Equal(new[] { begin, end.AddHours(6), end.AddDays(1).AddSeconds(-1) }.Select(Site.Description), browser.Rows());
+
+        browser.Search(null, end);
+        Assert.Equal(new[] { begin.AddSeconds(-1), begin, end.AddHours(6), end.AddDays(1).AddSeconds(-1) }.Select(Site.Description), browser.Rows());
+        browser.Search(begin, null);
+        Assert.Equal(new[] { begin, end.AddHours(6), end.AddDays(1).AddSeconds(-1), end.AddDays(1) }.Select(Site.Description), browser.Rows());
     }
 
     [Fact]

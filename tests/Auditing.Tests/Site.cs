@@ -99,9 +99,9 @@ public class Browser
         return response;
     }
 
-    public void Search(DateTime begin, DateTime end)
+    public void Search(DateTime? begin, DateTime? end)
     {
-        PostBack("SearchButton", "", "BeginDatePicker$BeginDateInput", begin.ToString("yyyy-MM-dd"), "EndDatePicker$EndDateInput", end.ToString("yyyy-MM-dd"));
+        PostBack("SearchButton", "", "BeginDatePicker$BeginDateInput", string.Format("{0:yyyy-MM-dd}", begin), "EndDatePicker$EndDateInput", string.Format("{0:yyyy-MM-dd}", end));
     }
 
     // The Description of each row that the grid shows, in its order.

@@ -50,6 +50,7 @@ public partial class admin_auditing_default : basepage
         equitiesConn.Open();
         SqlCommand getEquitiesPermissionsCmd = new SqlCommand("SELECT Username, [Equities Reports] AS 'EquitiesReports' from NewspageUsers where Username = @Username", equitiesConn);
         getEquitiesPermissionsCmd.Parameters.Add("@Username", SqlDbType.NVarChar).Value = userName;
+        using (equitiesConn)
         using (SqlDataAdapter da = new SqlDataAdapter(getEquitiesPermissionsCmd))
         {
             DataSet DB = new DataSet();
@@ -80,7 +81,7 @@ public partial class admin_auditing_default : basepage
     {
         GridColumn column = RadGrid1.MasterTableView.GetColumnSafe("AuditDate");
         column.CurrentFilterFunction = GridKnownFunction.Between;
-        Pair filterPair = new Pair(BeginDatePicker.SelectedDate, EndDatePicker.SelectedDate.Value.Date.AddDays(1).AddSeconds(-1));
+        Pair filterPair = new Pair(BeginDatePicker.SelectedDate ?? DateTime.MinValue, EndDatePicker.SelectedDate.HasValue ? EndDatePicker.SelectedDate.Value.Date.AddDays(1).AddSeconds(-1) : DateTime.MaxValue);
         column.CurrentFilterValue = filterPair.First.ToString();
         column.AndCurrentFilterValue = filterPair.Second.ToString();
         this.RadGrid1.MasterTableView.Rebind();
@@ -102,8 +103,10 @@ public partial class admin_auditing_default : basepage
         purgeConn.Open();
         SqlCommand purgeCmd = new SqlCommand(months == 0 ? "DELETE FROM Auditing" : "DELETE FROM Auditing WHERE AuditDate < @Cutoff", purgeConn);
         purgeCmd.Parameters.Add("@Cutoff", SqlDbType.DateTime).Value = DateTime.Now.AddMonths(-months);
-        purgeCmd.ExecuteNonQuery();
-        purgeConn.Close();
+        using (purgeConn)
+        {
+            purgeCmd.ExecuteNonQuery();
+        }
         this.RadGrid1.MasterTableView.Rebind();
     }
 
