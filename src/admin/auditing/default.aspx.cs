@@ -81,7 +81,7 @@ public partial class admin_auditing_default : basepage
     {
         GridColumn column = RadGrid1.MasterTableView.GetColumnSafe("AuditDate");
         column.CurrentFilterFunction = GridKnownFunction.Between;
-        Pair filterPair = new Pair(BeginDatePicker.SelectedDate ?? DateTime.MinValue, EndDatePicker.SelectedDate.HasValue ? EndDatePicker.SelectedDate.Value.Date.AddDays(1).AddSeconds(-1) : DateTime.MaxValue);
+        Pair filterPair = new Pair(BeginDatePicker.SelectedDate ?? DateTime.MinValue, EndDatePicker.SelectedDate?.Date.AddDays(1).AddSeconds(-1) ?? DateTime.MaxValue);
         column.CurrentFilterValue = filterPair.First.ToString();
         column.AndCurrentFilterValue = filterPair.Second.ToString();
         this.RadGrid1.MasterTableView.Rebind();
