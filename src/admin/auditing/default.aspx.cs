@@ -122,10 +122,9 @@ public partial class admin_auditing_default : basepage
     }
     protected void RadGrid1_ItemCreated(object sender, Telerik.Web.UI.GridItemEventArgs e)
     {
-        RadGrid grid = (RadGrid)sender;
-        GridItem item = e.Item as Telerik.Web.UI.GridItem;
+        GridItem item = e.Item;
 
-        if (item is Telerik.Web.UI.GridItem)
+        if (item != null)
         {
             item.Attributes["ondblclick"] = Page.ClientScript.GetPostBackClientHyperlink(this.RadGrid1, "RowClick$" + item.ItemIndex, false);
             item.Attributes["style"] = "cursor:hand;";
