@@ -439,7 +439,7 @@ namespace ASP
             SqlDataSource source = new SqlDataSource();
             AuditingDataSource = source;
             source.ID = "AuditingDataSource";
-            source.ConnectionString = Convert.ToString(ConnectionStringsExpressionBuilder.GetConnectionString("Connstring2"));
+            source.ConnectionString = ConnectionStringsExpressionBuilder.GetConnectionString("Connstring2");
             source.SelectCommand = "SELECT AuditDate, Platform, UserID, FirstName, Surname, IPAddress, HAInstance, Activity, TreePath, Description, PasswordID, PasswordListID FROM Auditing";
             return source;
         }
